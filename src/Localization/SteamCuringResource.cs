@@ -1,0 +1,6 @@
+namespace Zalvotia.Ics.SteamCuring.Localization
+{
+    public class SteamCuringResource
+    {
+    }
+}
